@@ -1,0 +1,10 @@
+using System.Web;
+
+
+namespace myAppliances.Models
+{
+    public interface IProduct
+    {
+        void AddProduct(Product P);
+    }
+}

@@ -1,4 +1,3 @@
-using System.Data.Entity;
 using System.Linq;
 using System.Web.Mvc;
 using myAppliances.Models;
@@ -67,7 +66,7 @@ namespace myAppliances.Controllers
                          select x.ProductName;
             foreach (string p in result)
             {
-
+                Response.Write(Server.HtmlEncode(p) + "<br />");
             }
         }
     }

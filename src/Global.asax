@@ -1,0 +1,1 @@
+<%@ Application Inherits="myAppliances.MvcApplication" Language="C#" %>

@@ -1,11 +1,14 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
+using System.Web.Security;
 using myAppliances.Models;
 
 namespace myAppliances.Controllers
 {
+    [Authorize]
     public class AdminController : Controller
     {
         IProduct IP = null;
@@ -17,6 +20,7 @@ namespace myAppliances.Controllers
             return View();
         }
 
+        [AllowAnonymous]
         public ActionResult VerifyAdmin()
         {
             string AdminUN = Request["AdminUn"];
@@ -25,11 +29,12 @@ namespace myAppliances.Controllers
             {
                 Database1Entities3 entity = new Database1Entities3();
                 var findAdmin = (from x in entity.Admins
-                                 where x.UserName == AdminUN && x.Password == AdminPass
-                                 select x).First();
+                                 where x.UserName == AdminUN
+                                 select x).AsEnumerable().First(x => Crypto.VerifyHashedPassword(x.Password, AdminPass));
+                FormsAuthentication.SetAuthCookie(AdminUN, false);
                 return RedirectToAction("Index", "Admin");
             }
-            catch (Exception)
+            catch (InvalidOperationException)
             {
                 return RedirectToAction("LogIn", "Home");
             }

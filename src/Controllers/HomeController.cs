@@ -27,16 +27,17 @@ namespace myAppliances.Controllers
             Database1Entities3 entity = new Database1Entities3();
             Member member = (from x in entity.Members
                              where x.UserName == userName
-                             select x).First();
+                             select x).FirstOrDefault();
             return Json(member, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult AddMember(Member M)
         {
             Database1Entities3 entity = new Database1Entities3();
+            M.Password = System.Web.Helpers.Crypto.HashPassword(M.Password);
             entity.Members.Add(M);
             entity.SaveChanges();
-            ViewBag.X = M.UserName;
+            TempData["X"] = M.UserName;
             return RedirectToAction("Index", "Member");
         }
 

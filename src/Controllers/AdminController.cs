@@ -12,8 +12,8 @@ namespace myAppliances.Controllers
     public class AdminController : Controller
     {
         IProduct IP = null;
-        public AdminController(IProduct i) {
-            IP = i;
+        public AdminController(IProduct product) {
+            IP = product;
         }
         public ActionResult Index()
         {

@@ -37,7 +37,7 @@ namespace myAppliances.Controllers
             M.Password = System.Web.Helpers.Crypto.HashPassword(M.Password);
             entity.Members.Add(M);
             entity.SaveChanges();
-            TempData["X"] = M.UserName;
+            TempData["UserName"] = M.UserName;
             return RedirectToAction("Index", "Member");
         }
 

@@ -1,6 +1,3 @@
-using System.Web;
-
-
 namespace myAppliances.Models
 {
     public interface IProduct
